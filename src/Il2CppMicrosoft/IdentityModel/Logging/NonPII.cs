@@ -70,8 +70,7 @@ public sealed class NonPII : Il2CppSystem.ValueType
 			// The getter has no parameters, so null is passed for the argument array.
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Argument_Public_get_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref ptr);
 			Il2CppException.RaiseExceptionIfNecessary(ptr);
-			nint value = num;
-			return (num == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(value);
+			return (num == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(num);
 		}
 		[CallerCount(1662)]
 		[CachedScanResults(RefRangeStart = 14945u, RefRangeEnd = 16607u, XrefRangeStart = 14945u, XrefRangeEnd = 16607u, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]

@@ -105,8 +105,7 @@ public sealed class SecurityArtifact : Il2CppSystem.ValueType
 			// getter takes no arguments, so null is passed.
 			nint num = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Argument_Private_get_Object_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref ptr);
 			Il2CppException.RaiseExceptionIfNecessary(ptr);
-			nint value = num;
-			return (num == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(value);
+			return (num == IntPtr.Zero) ? null : Il2CppObjectPool.Get<Il2CppSystem.Object>(num);
 		}
 		[CallerCount(1662)]
 		[CachedScanResults(RefRangeStart = 14945u, RefRangeEnd = 16607u, XrefRangeStart = 14945u, XrefRangeEnd = 16607u, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
