@@ -36,7 +36,7 @@ public sealed class NonPII : Il2CppSystem.ValueType
 			nint num2 = num + (int)IL2CPP.il2cpp_field_get_offset(NonPII.NativeFieldInfoPtr__Argument_k__BackingField);
 			// Reads the raw object pointer stored in the field. Zero means the field holds null;
 			// any other value is turned into a managed wrapper by the object pool.
-			IntPtr value = *(nint*)(void*)num2;
+			IntPtr value = *(nint*)num2;
 			Il2CppSystem.Object result;
 			if (value == IntPtr.Zero)
 			{

@@ -36,7 +36,7 @@ public sealed class SecurityArtifact : Il2CppSystem.ValueType
 			nint num2 = num + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Argument_k__BackingField);
 			// A zero pointer in the field maps to null; any other pointer is turned into a managed
 			// wrapper by the object pool.
-			IntPtr value = *(nint*)(void*)num2;
+			IntPtr value = *(nint*)num2;
 			Il2CppSystem.Object result;
 			if (value == IntPtr.Zero)
 			{
@@ -71,7 +71,7 @@ public sealed class SecurityArtifact : Il2CppSystem.ValueType
 			nint num2 = num + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__callback);
 			// Uses the same null mapping as the Argument field, but the pool wraps the pointer as
 			// a function from object to string.
-			IntPtr value = *(nint*)(void*)num2;
+			IntPtr value = *(nint*)num2;
 			Il2CppSystem.Func<Il2CppSystem.Object, string> result;
 			if (value == IntPtr.Zero)
 			{

@@ -35,12 +35,12 @@ public unsafe DynamicallyAccessedMemberTypes _MemberTypes_k__BackingField
     {
         // Field address is object start plus field offset; the NotNull conversion rejects a
         // wrapper without a native object.
-        IntPtr val = new IntPtr((void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField)));
+        IntPtr val = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField);
         return *(DynamicallyAccessedMemberTypes*)val;
     }
     set
     {
-        IntPtr val = new IntPtr((void*)((nint)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppObjectBase) this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField)));
+        IntPtr val = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__MemberTypes_k__BackingField);
         *(DynamicallyAccessedMemberTypes*)val = value;
     }
 }
